@@ -748,7 +748,7 @@ namespace LANNOTRA
 			else
 			{
 
-				System.Windows.Forms.MessageBox.Show("ret ="+i.ToString()+"  I-8017HW is not at slot "+slotIndex);
+				System.Windows.Forms.MessageBox.Show("ret ="+i.ToString()+"  I-8024W is not at slot "+slotIndex);
 			}
 		
 		   }
@@ -801,7 +801,7 @@ namespace LANNOTRA
 
 			// The file is named by slot, overwritten on every save, and written in the system
 			// default code page.
-			string filename=Platform.GetAppPath()+"\\Slot"+slotIndex.ToString()+"_8017HW_Info.txt";
+			string filename=Platform.GetAppPath()+"\\Slot"+slotIndex.ToString()+"_8024W_Info.txt";
 			string s=string.Empty;
 
 			StreamWriter file1 = new StreamWriter(filename, false, Encoding.Default);
