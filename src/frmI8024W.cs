@@ -13,10 +13,9 @@ namespace LANNOTRA
 	public class frmI8024W : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Static, so it is shared by every instance of this form; each constructor overwrites it
-		/// and all handlers use the latest value.
+		/// The slot of this form's card; set by its constructor and used by all its handlers.
 		/// </summary>
-		private static short slotIndex=0;
+		private short slotIndex=0;
         
 
 		private System.Windows.Forms.TabControl tabControl1;

@@ -177,6 +177,13 @@ namespace LANNOTRA
 				Find<TrackBar>(f, "tkOut1").Value = 1234;
 				Assert.EndsWith("Slot 1 CH 1 Current 12.34 mA" + Environment.NewLine, told.ToString());
 				Assert.Equal("12.340", Find<Label>(f, "lbOut1").Text);
+
+				// A form opened later for another slot leaves this one on its own slot.
+				using (Shown(2))
+				{
+					Find<TrackBar>(f, "tkOut0").Value = 100;
+					Assert.EndsWith("Slot 1 CH 0 Voltage 1 V" + Environment.NewLine, told.ToString());
+				}
 			}
 		}
 	}
