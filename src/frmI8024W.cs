@@ -717,7 +717,6 @@ namespace LANNOTRA
 				j=pac8024WNet.pac8024W.FirmwareVersion(slotIndex);
 				firVer=j.ToString("X");
 
-				lgain=0;
 				for(j=0;j<4;j++)
 				{
 					// The ref values are reset for each channel, so a read that leaves them
@@ -767,10 +766,6 @@ namespace LANNOTRA
 
 			short n=0;
 
-			Val=0;
-			Offset=0;
-
-			Val=0;
 			for(n=0;n<4;n++)
 			{
 				Val=0;
@@ -801,8 +796,6 @@ namespace LANNOTRA
 			// The file is named by slot, overwritten on every save, and written in the system
 			// default code page.
 			string filename=Platform.GetAppPath()+"\\Slot"+slotIndex.ToString()+"_8024W_Info.txt";
-			string s=string.Empty;
-
 			StreamWriter file1 = new StreamWriter(filename, false, Encoding.Default);
 
 			file1.WriteLine("Library Version ={0}", libVer);
