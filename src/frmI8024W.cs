@@ -826,15 +826,15 @@ namespace LANNOTRA
 			// Slider steps are hundredths, so the voltage range of -1000..1000 gives
 			// -10.00..+10.00 V and the current range of 0..2000 gives 0..20.00 mA; a value of 250
 			// sends 2.5.
-			float volt=TKOut[ch].Value/100f;
+			float val=TKOut[ch].Value/100f;
 
 			// Index 0 is the first item, "Voltage Output"; any other index is sent as current.
 			if(CboType[ch].SelectedIndex==0)
 			{
-				AO(ch,0,volt);
+				AO(ch,0,val);
 			}
 			else
-				AO(ch,1,volt);
+				AO(ch,1,val);
 		}
 
 		/// <summary>
